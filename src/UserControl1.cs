@@ -27,7 +27,7 @@ namespace ClassLibrary1
             // drawn.
             if (this.Width > 4 && this.Height > 4)
             {
-                using (LinearGradientBrush lgb = new LinearGradientBrush(e.Graphics.VisibleClipBounds, Color.White, clr, LinearGradientMode.Vertical))
+                using (LinearGradientBrush lgb = new LinearGradientBrush(this.ClientRectangle, Color.White, clr, LinearGradientMode.Vertical))
                 {
                     // A 2-pixel inset keeps the outline inside the client area; a 100x50 control
                     // gets a 96x46 ellipse at (2,2).

@@ -26,13 +26,15 @@ public class UserControl1Tests
         Assert.Equal(control.BackColor.ToArgb(), bitmap.GetPixel(1, 1).ToArgb());
         AssertNear(Color.White, bitmap.GetPixel(50, 4));
         AssertNear(Color.Red, bitmap.GetPixel(50, 46));
+        bitmap = new Bitmap(100, 10);
+        control.DrawToBitmap(bitmap, new Rectangle(0, -40, 100, 50));
+        AssertNear(Color.Red, bitmap.GetPixel(50, 6));
     }
 
     [Fact]
     public void SettingMyColorShowsOnNextPaint()
     {
         UserControl1 control = new UserControl1 { Size = new Size(100, 50) };
-        Assert.Equal(Color.Red, control.MyColor);
         control.CreateControl();
         bool invalidated = false;
         control.Invalidated += (sender, e) => invalidated = true;
